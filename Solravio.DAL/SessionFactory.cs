@@ -3,7 +3,7 @@ using NHibernate.Cfg;
 namespace Solravio.DAL
 {
     /// <summary>
-    /// Singleton pattern for nhibertinate session factory
+    /// Singleton pattern for NHibernate session factory
     /// </summary>
     public class SessionFactory
     {
