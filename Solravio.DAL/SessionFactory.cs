@@ -11,7 +11,7 @@ namespace Solravio.DAL
         /// Shared lock target so only one thread builds the factory; the second null check inside
         /// the lock stops a thread that waited from building it again.
         /// </summary>
-        private static object obj=new object();
+        private static object _lock=new object();
         private static ISessionFactory _factory;
         public  ISession Session
         {
@@ -19,7 +19,7 @@ namespace Solravio.DAL
             {
                 if (_factory == null)
                 {
-                    lock (obj)
+                    lock (_lock)
                     {
                         if (_factory == null)
                         {
